@@ -2,31 +2,11 @@ using System.Windows.Forms;
 
 using SWConfigDataClientLib;
 using SWConfigDataClientLib.Data;
-using SWConfigDataClientLib.Proxies.ApplicationServer;
-using SWConfigDataClientLib.Proxies.Blob;
-using SWConfigDataClientLib.Proxies.ClientData;
-using SWConfigDataClientLib.Proxies.CommAssistant;
-using SWConfigDataClientLib.Proxies.ComplexDataTypes;
-using SWConfigDataClientLib.Proxies.Crystal;
-using SWConfigDataClientLib.Proxies.Devices;
 using SWConfigDataClientLib.Proxies.IppbxServer;
 using SWConfigDataClientLib.Proxies.Locations;
-using SWConfigDataClientLib.Proxies.LocationServer;
-using SWConfigDataClientLib.Proxies.LocationTrunkGroups;
-using SWConfigDataClientLib.Proxies.Phonebooks;
-using SWConfigDataClientLib.Proxies.PhoneServer;
 using SWConfigDataClientLib.Proxies.PublicNumbers;
-using SWConfigDataClientLib.Proxies.RegistryActions;
-using SWConfigDataClientLib.Proxies.RightProfiles;
-using SWConfigDataClientLib.Proxies.TapiMapping;
-using SWConfigDataClientLib.Proxies.TraceProfileServer;
-using SWConfigDataClientLib.Proxies.ValueTables;
-using SWConfigDataClientLib.Proxies.WebServices;
-using SWConfigDataClientLib.Services;
-using SWConfigDataClientLib.Services.BlobTransfer;
 using SWConfigDataSharedLib.Exceptions;
 using SWConfigDataSharedLib.Helpers;
-using SWConfigDataSharedLib.Parsers;
 
 namespace DirectoryHelper.ImportManager
 {
