@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using DirectoryHelper.ImportManager;
+using DirectoryHelper.Wizzard;
+using SWConfigDataClientLib.Proxies.PortBundle;
+using Xunit;
+
+namespace DirectoryHelper.Tests
+{
+  public class StartTests
+  {
+    [Fact]
+    public void TheImportManagerLoadsTheServersData()
+    {
+      UserImportManager manager = TestData.NewManager();
+
+      Assert.Equal(2, manager.UserDefaultValues.ProfileID);
+      PortNumberRangeEntry range = Assert.Single(manager.GetAllNumberRanges());
+      Assert.Equal("555", range.HeadNumber);
+      Assert.Equal("1000", range.TailNumberStart);
+    }
+
+    [Fact]
+    public void TheWizardGoesToTheChosenSourceAndBack()
+    {
+      WizzardForm wizzard = new WizzardForm(TestData.NewManager());
+      Assert.IsType<SourceForm>(wizzard.CurrentSheet);
+
+      ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonTest", true)[0]).Checked = true;
+      wizzard.Next();
+      Assert.IsType<TestUserForm>(wizzard.CurrentSheet);
+      Assert.Equal("1000", wizzard.CurrentSheet.Form.Controls.Find("textBoxFirstNumber", true)[0].Text);
+
+      wizzard.Previous();
+      Assert.IsType<SourceForm>(wizzard.CurrentSheet);
+    }
+  }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+using DirectoryHelper.ImportManager;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DirectoryHelper.Tests
+{
+  /// <summary>A fresh copy of the stand-in server's seed data for each import manager.</summary>
+  static class TestData
+  {
+    public static UserImportManager NewManager()
+    {
+      string path = Path.Combine(Path.GetTempPath(), "ConfigData-" + Guid.NewGuid() + ".xml");
+      File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigData.xml"), path);
+      Environment.SetEnvironmentVariable("SWCONFIGDATA_FILE", path);
+      return new UserImportManager(UserImportManager.CreateLibManager());
+    }
+  }
+}
