@@ -17,5 +17,18 @@ namespace DirectoryHelper.Tests
       Environment.SetEnvironmentVariable("SWCONFIGDATA_FILE", path);
       return new UserImportManager(UserImportManager.CreateLibManager());
     }
+
+    /// <summary>A manager with the default values the default values sheet sets, ready to read users.</summary>
+    public static UserImportManager ReadyManager()
+    {
+      UserImportManager manager = NewManager();
+      manager.UserDefaultValues.DefaultLocationID = 1;
+      manager.UserDefaultValues.GroupIDs = new int[0];
+      manager.UserDefaultValues.importPublic = true;
+      manager.UserDefaultValues.createInternal = true;
+      manager.emailNotification = false;
+      manager.clearNewUsers();
+      return manager;
+    }
   }
 }
