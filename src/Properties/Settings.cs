@@ -8,6 +8,17 @@ namespace DirectoryHelper.Properties
   /// </summary>
   internal sealed class Settings : ApplicationSettingsBase
   {
+    /// <summary>
+    /// Mono's settings provider writes a setting that still has its default value as empty, so
+    /// each is set to its value before saving.
+    /// </summary>
+    public override void Save()
+    {
+      foreach (SettingsProperty property in Properties)
+        this[property.Name] = this[property.Name];
+      base.Save();
+    }
+
     [UserScopedSetting]
     [DefaultSettingValue("")]
     public string LdapProviders
