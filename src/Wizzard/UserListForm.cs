@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DirectoryHelper.ImportManager;
+using SWConfigDataClientLib.Proxies;
 using SWConfigDataClientLib.Proxies.Users;
 
 namespace DirectoryHelper.Wizzard
@@ -22,6 +23,13 @@ namespace DirectoryHelper.Wizzard
       InitializeComponent();
       this.wizzard = wizzard;
       this.userImportManager = userImportManager;
+      // Mono's combo box cells show the key instead of the text of their value list, and fail
+      // to turn a chosen text back into its key.
+      if (Type.GetType("Mono.Runtime") != null)
+      {
+        dataGridViewUsers.CellFormatting += dataGridViewUsers_CellFormatting;
+        dataGridViewUsers.DataError += dataGridViewUsers_DataError;
+      }
     }
 
     #region IWizzardSheet Members
@@ -86,6 +94,33 @@ namespace DirectoryHelper.Wizzard
       get { return this; }
     }
     #endregion
+
+    private ValueList ValueListOf(int columnIndex)
+    {
+      DataGridViewComboBoxColumn column = dataGridViewUsers.Columns[columnIndex] as DataGridViewComboBoxColumn;
+      return column == null ? null : (ValueList)column.DataSource;
+    }
+
+    private void dataGridViewUsers_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    {
+      ValueList valueList = ValueListOf(e.ColumnIndex);
+      ValueItem item = valueList == null ? null : valueList.Find(i => i.Key.Equals(e.Value));
+      if (item != null)
+      {
+        e.Value = item.Text;
+        e.FormattingApplied = true;
+      }
+    }
+
+    private void dataGridViewUsers_DataError(object sender, DataGridViewDataErrorEventArgs e)
+    {
+      ComboBox comboBox = dataGridViewUsers.EditingControl as ComboBox;
+      if (comboBox != null && comboBox.SelectedItem is ValueItem)
+      {
+        dataGridViewUsers.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ((ValueItem)comboBox.SelectedItem).Key;
+        e.ThrowException = false;
+      }
+    }
 
     /// <summary>Lists the users to import with their numbers and the reason of a failed import.</summary>
     private void ShowUsers(Dictionary<string, string> results)

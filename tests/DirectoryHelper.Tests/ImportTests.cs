@@ -44,7 +44,10 @@ namespace DirectoryHelper.Tests
       Assert.Equal(3, grid.Rows.Count);
       Assert.Equal("+41445551002", grid.Rows[2].Cells["ColumnPublic"].Value);
       Assert.Equal("002", grid.Rows[2].Cells["ColumnInternal"].Value);
-      grid.Rows[0].Cells["ColumnLocation"].Value = 2;
+      Assert.Equal("Zurich", grid.Rows[0].Cells["ColumnLocation"].FormattedValue);
+      grid.CurrentCell = grid.Rows[0].Cells["ColumnLocation"];
+      grid.BeginEdit(true);
+      ((ComboBox)grid.EditingControl).SelectedIndex = 1;
 
       wizzard.Next();
 
