@@ -1,7 +1,17 @@
 #!/bin/bash
-# Builds the program and its tests and runs the tests with Mono under Xvfb.
+# Builds the program and its tests and runs the tests with Mono under Xvfb, with slapd serving
+# the test directory (tests/ldap) on a loopback port.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/DirectoryHelper.Tests/DirectoryHelper.Tests.csproj
+export PATH="$PATH:/usr/sbin" LDAP_URL=${LDAP_URL:-ldap://127.0.0.1:3890/}
+ldapdir=$(mktemp -d)
+sed "s|@DIR@|$ldapdir|" tests/ldap/slapd.conf > "$ldapdir/slapd.conf"
+slapadd -q -f "$ldapdir/slapd.conf" -l tests/ldap/users.ldif
+slapd -f "$ldapdir/slapd.conf" -h "$LDAP_URL" -d 0 &
+slapd_pid=$!
+trap 'kill $slapd_pid; rm -rf "$ldapdir"' EXIT
+for i in $(seq 50); do ldapsearch -x -H "$LDAP_URL" -s base -b "" >/dev/null 2>&1 && break; sleep 0.2; done
 cd tests/DirectoryHelper.Tests/bin/Debug/net48
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe DirectoryHelper.Tests.dll -noshadow
+# The settings the tests save (LDAP profiles) go to the temporary folder, not the user's own.
+XDG_DATA_HOME="$ldapdir" xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe DirectoryHelper.Tests.dll -noshadow
