@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DirectoryHelper.ImportManager;
+using DirectoryHelper.Wizzard;
+using SWConfigDataClientLib.Proxies.Users;
+using Xunit;
+
+namespace DirectoryHelper.Tests
+{
+  public class ExcelImportTests
+  {
+    [Fact]
+    public void TheExcelJobReadsEveryRowAndImportsIt()
+    {
+      UserImportManager manager = TestData.NewManager();
+      ExcelImportForm form = OpenWorkbook(manager);
+
+      Assert.True(ReadUsers(form, manager));
+      Assert.Equal(new[] { "John Doe", "Anna Muster", "Peter Meier" }, manager.NewUserList.Select(u => u.Name));
+      Assert.Equal(new[] { "jdoe@example.com", "anna@example.com", "peter@example.com" }, manager.NewUserList.Select(u => u.EMailAddr));
+      Assert.Equal(new[] { "234", "235", "236" }, manager.NewUserList.Select(u => manager.getUserNumbers(u.Name).InternalNumber));
+      Assert.Equal(new[] { "+41445551234", "+41445551235", "+41445551236" }, manager.NewUserList.Select(u => manager.getUserNumbers(u.Name).PublicNumber));
+
+      string message;
+      foreach (UserEntry user in manager.NewUserList.ToList())
+        Assert.True(manager.importUser(user, out message), message);
+      Assert.Equal(new[] { "Anna Muster", "John Doe", "Operator", "Peter Meier", "Template" }, manager.GetExisitingUsersWithPrefix("").Select(u => u.Name));
+    }
+
+    [Fact]
+    public void TheOptionalColumnsAreReadOnlyWhileSwitchedOn()
+    {
+      UserImportManager manager = TestData.NewManager();
+      ExcelImportForm form = OpenWorkbook(manager);
+      StringWriter trace = new StringWriter();
+      TextWriterTraceListener listener = new TextWriterTraceListener(trace);
+      Trace.Listeners.Add(listener);
+
+      ReadUsers(form, manager);
+      UserEntry john = manager.NewUserList[0];
+      Assert.Equal("", john.Comment);
+      Assert.Empty(john.UserNTAccountEntryCollection);
+      Trace.Flush();
+      Assert.Contains("EXAMPLE\\jdoe", trace.ToString());
+
+      Form moreColumns = (Form)typeof(ExcelImportForm).GetField("m_MoreOptionalFieldsForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      ((CheckBox)moreColumns.Controls.Find("checkBoxComment", true)[0]).Checked = true;
+      ((CheckBox)form.Controls.Find("checkBoxNTAccount", true)[0]).Checked = false;
+      trace.GetStringBuilder().Clear();
+      ReadUsers(form, manager);
+      Assert.Equal("Sales desk", manager.NewUserList[0].Comment);
+      Assert.Equal("", manager.NewUserList[1].Comment);
+      Trace.Flush();
+      Assert.DoesNotContain("EXAMPLE\\jdoe", trace.ToString());
+      Trace.Listeners.Remove(listener);
+    }
+
+    [Fact]
+    public void ASheetWithTwoColumnsKeepsTheWizardOnTheSheet()
+    {
+      UserImportManager manager = TestData.NewManager();
+      ExcelImportForm form = OpenWorkbook(manager);
+
+      ComboBox sheets = (ComboBox)form.Controls.Find("comboBoxSelectedSheet", true)[0];
+      Assert.Equal("Error", Answer(() => sheets.SelectedItem = "Short"));
+      Assert.False(form.Controls.Find("comboBoxUserNameColumnList", true)[0].Enabled);
+      Assert.False(ReadUsers(form, manager));
+    }
+
+    /// <summary>The Excel sheet of a wizard with the test workbook chosen in its file dialog.</summary>
+    static ExcelImportForm OpenWorkbook(UserImportManager manager)
+    {
+      manager.UserDefaultValues.GroupIDs = new int[0];
+      manager.UserDefaultValues.DefaultLocationID = 1;
+      manager.UserDefaultValues.importPublic = true;
+      manager.UserDefaultValues.createInternal = true;
+      manager.emailNotification = false;
+      WizzardForm wizzard = new WizzardForm(manager);
+      wizzard.Show();
+      ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonExcel", true)[0]).Checked = true;
+      wizzard.Next();
+      ExcelImportForm form = (ExcelImportForm)wizzard.CurrentSheet;
+      OpenFileDialog dialog = (OpenFileDialog)typeof(ExcelImportForm).GetField("openFileDialogExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      dialog.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Users.xls");
+      Answer(((Button)form.Controls.Find("buttonSelectExcelFile", true)[0]).PerformClick);
+      return form;
+    }
+
+    /// <summary>Next on the sheet, then reading the users as the users sheet does.</summary>
+    static bool ReadUsers(ExcelImportForm form, UserImportManager manager)
+    {
+      int offset;
+      form.onShow();
+      if (!form.onNext(out offset))
+        return false;
+      manager.clearNewUsers();
+      new ProgressForm(manager, ProgressForm.Actions.UserExcelImport).ShowDialog();
+      return true;
+    }
+
+    /// <summary>Runs open while a timer answers the modal dialog it shows with OK; gives the dialog's title.</summary>
+    static string Answer(Action open)
+    {
+      string title = null;
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += delegate
+      {
+        timer.Stop();
+        Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+        title = dialog.Text;
+        ((Button)dialog.AcceptButton).PerformClick();
+      };
+      timer.Start();
+      open();
+      return title;
+    }
+  }
+}
