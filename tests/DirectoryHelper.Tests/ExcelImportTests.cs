@@ -16,7 +16,7 @@ namespace DirectoryHelper.Tests
     [Fact]
     public void TheExcelJobReadsEveryRowAndImportsIt()
     {
-      UserImportManager manager = TestData.NewManager();
+      UserImportManager manager = TestData.ReadyManager();
       ExcelImportForm form = OpenWorkbook(manager);
 
       Assert.True(ReadUsers(form, manager));
@@ -34,7 +34,7 @@ namespace DirectoryHelper.Tests
     [Fact]
     public void TheOptionalColumnsAreReadOnlyWhileSwitchedOn()
     {
-      UserImportManager manager = TestData.NewManager();
+      UserImportManager manager = TestData.ReadyManager();
       ExcelImportForm form = OpenWorkbook(manager);
       StringWriter trace = new StringWriter();
       TextWriterTraceListener listener = new TextWriterTraceListener(trace);
@@ -62,7 +62,7 @@ namespace DirectoryHelper.Tests
     [Fact]
     public void ASheetWithTwoColumnsKeepsTheWizardOnTheSheet()
     {
-      UserImportManager manager = TestData.NewManager();
+      UserImportManager manager = TestData.ReadyManager();
       ExcelImportForm form = OpenWorkbook(manager);
 
       ComboBox sheets = (ComboBox)form.Controls.Find("comboBoxSelectedSheet", true)[0];
@@ -74,11 +74,6 @@ namespace DirectoryHelper.Tests
     /// <summary>The Excel sheet of a wizard with the test workbook chosen in its file dialog.</summary>
     static ExcelImportForm OpenWorkbook(UserImportManager manager)
     {
-      manager.UserDefaultValues.GroupIDs = new int[0];
-      manager.UserDefaultValues.DefaultLocationID = 1;
-      manager.UserDefaultValues.importPublic = true;
-      manager.UserDefaultValues.createInternal = true;
-      manager.emailNotification = false;
       WizzardForm wizzard = new WizzardForm(manager);
       wizzard.Show();
       ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonExcel", true)[0]).Checked = true;
