@@ -21,17 +21,12 @@ namespace DirectoryHelper.Tests
       return manager;
     }
 
-    static T Find<T>(Form sheet, string name) where T : Control
-    {
-      return (T)sheet.Controls.Find(name, true)[0];
-    }
-
     static DirectoryImportForm Sheet(UserImportManager manager, string path, int nameTemplate, bool onlyWithNumber)
     {
       DirectoryImportForm sheet = new DirectoryImportForm(null, manager);
-      Find<ComboBox>(sheet, "comboBoxLdapPath").Text = path;
-      Find<ComboBox>(sheet, "comboBoxNameTemplate").SelectedIndex = nameTemplate;
-      Find<CheckBox>(sheet, "checkBoxOnlyWithPhoneNumber").Checked = onlyWithNumber;
+      TestData.Find<ComboBox>(sheet, "comboBoxLdapPath").Text = path;
+      TestData.Find<ComboBox>(sheet, "comboBoxNameTemplate").SelectedIndex = nameTemplate;
+      TestData.Find<CheckBox>(sheet, "checkBoxOnlyWithPhoneNumber").Checked = onlyWithNumber;
       return sheet;
     }
 
@@ -87,15 +82,15 @@ namespace DirectoryHelper.Tests
     public void TheProfileIsOfferedAgainWithItsUserDN()
     {
       DirectoryImportForm sheet = Sheet(NewManager(), Path, 0, true);
-      Find<CheckBox>(sheet, "checkBoxExplicitUserDN").Checked = true;
-      Find<TextBox>(sheet, "textBoxUserDN").Text = "cn=admin,dc=example,dc=com";
+      TestData.Find<CheckBox>(sheet, "checkBoxExplicitUserDN").Checked = true;
+      TestData.Find<TextBox>(sheet, "textBoxUserDN").Text = "cn=admin,dc=example,dc=com";
       int offset;
       sheet.onNext(out offset);
 
-      ComboBox paths = Find<ComboBox>(new DirectoryImportForm(null, NewManager()), "comboBoxLdapPath");
+      ComboBox paths = TestData.Find<ComboBox>(new DirectoryImportForm(null, NewManager()), "comboBoxLdapPath");
       paths.SelectedItem = paths.Items.Cast<LDAPProfile>().Single(p => p.RootDN == Path);
-      Assert.True(Find<CheckBox>(paths.FindForm(), "checkBoxExplicitUserDN").Checked);
-      Assert.Equal("cn=admin,dc=example,dc=com", Find<TextBox>(paths.FindForm(), "textBoxUserDN").Text);
+      Assert.True(TestData.Find<CheckBox>(paths.FindForm(), "checkBoxExplicitUserDN").Checked);
+      Assert.Equal("cn=admin,dc=example,dc=com", TestData.Find<TextBox>(paths.FindForm(), "textBoxUserDN").Text);
     }
 
     [Fact]
@@ -103,9 +98,9 @@ namespace DirectoryHelper.Tests
     {
       UserImportManager manager = NewManager();
       DirectoryImportForm sheet = Sheet(manager, Path, 0, false);
-      Find<CheckBox>(sheet, "checkBoxExplicitUserDN").Checked = true;
-      Find<TextBox>(sheet, "textBoxUserDN").Text = "cn=admin,dc=example,dc=com";
-      Find<TextBox>(sheet, "textBoxPassword").Text = "wrong";
+      TestData.Find<CheckBox>(sheet, "checkBoxExplicitUserDN").Checked = true;
+      TestData.Find<TextBox>(sheet, "textBoxUserDN").Text = "cn=admin,dc=example,dc=com";
+      TestData.Find<TextBox>(sheet, "textBoxPassword").Text = "wrong";
       int offset;
       sheet.onNext(out offset);
       Assert.Empty(Read(manager));

@@ -53,7 +53,7 @@ namespace DirectoryHelper.Tests
       EMailForm sheet = new EMailForm(new WizzardForm(manager), manager);
       sheet.onShow();
 
-      CheckBox sendEMail = (CheckBox)sheet.Controls.Find("checkBoxSendEMail", true)[0];
+      CheckBox sendEMail = TestData.Find<CheckBox>(sheet, "checkBoxSendEMail");
       Assert.False(sendEMail.Checked || sendEMail.Enabled);
     }
   }

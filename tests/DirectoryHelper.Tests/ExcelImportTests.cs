@@ -48,8 +48,8 @@ namespace DirectoryHelper.Tests
       Assert.Contains("EXAMPLE\\jdoe", trace.ToString());
 
       Form moreColumns = (Form)typeof(ExcelImportForm).GetField("m_MoreOptionalFieldsForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-      ((CheckBox)moreColumns.Controls.Find("checkBoxComment", true)[0]).Checked = true;
-      ((CheckBox)form.Controls.Find("checkBoxNTAccount", true)[0]).Checked = false;
+      TestData.Find<CheckBox>(moreColumns, "checkBoxComment").Checked = true;
+      TestData.Find<CheckBox>(form, "checkBoxNTAccount").Checked = false;
       trace.GetStringBuilder().Clear();
       ReadUsers(form, manager);
       Assert.Equal("Sales desk", manager.NewUserList[0].Comment);
@@ -65,9 +65,9 @@ namespace DirectoryHelper.Tests
       UserImportManager manager = TestData.ReadyManager();
       ExcelImportForm form = OpenWorkbook(manager);
 
-      ComboBox sheets = (ComboBox)form.Controls.Find("comboBoxSelectedSheet", true)[0];
+      ComboBox sheets = TestData.Find<ComboBox>(form, "comboBoxSelectedSheet");
       Assert.Equal("Error", Answer(() => sheets.SelectedItem = "Short"));
-      Assert.False(form.Controls.Find("comboBoxUserNameColumnList", true)[0].Enabled);
+      Assert.False(TestData.Find<ComboBox>(form, "comboBoxUserNameColumnList").Enabled);
       Assert.False(ReadUsers(form, manager));
     }
 
@@ -76,12 +76,12 @@ namespace DirectoryHelper.Tests
     {
       WizzardForm wizzard = new WizzardForm(manager);
       wizzard.Show();
-      ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonExcel", true)[0]).Checked = true;
+      TestData.Find<RadioButton>(wizzard.CurrentSheet.Form, "radioButtonExcel").Checked = true;
       wizzard.Next();
       ExcelImportForm form = (ExcelImportForm)wizzard.CurrentSheet;
       OpenFileDialog dialog = (OpenFileDialog)typeof(ExcelImportForm).GetField("openFileDialogExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
       dialog.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Users.xls");
-      Answer(((Button)form.Controls.Find("buttonSelectExcelFile", true)[0]).PerformClick);
+      Answer(TestData.Find<Button>(form, "buttonSelectExcelFile").PerformClick);
       return form;
     }
 

@@ -18,13 +18,7 @@ namespace DirectoryHelper.Tests
     public void TestUsersAreNamedAndNumberedUpFromTheRangesFirstNumber()
     {
       UserImportManager manager = TestData.ReadyManager();
-      WizzardForm wizzard = new WizzardForm(manager);
-      ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonTest", true)[0]).Checked = true;
-      wizzard.Next();
-      wizzard.CurrentSheet.Form.Controls.Find("textBoxNamePrefix", true)[0].Text = "Test";
-      wizzard.CurrentSheet.Form.Controls.Find("textBoxNamePostfix", true)[0].Text = "5";
-      wizzard.CurrentSheet.Form.Controls.Find("textBoxNumberUsers", true)[0].Text = "3";
-      wizzard.Next();
+      TestData.EnterTestUsers(manager, "Test", "5", "3");
 
       new ProgressForm(manager, ProgressForm.Actions.TestUserGeneration).ShowDialog();
 
@@ -57,7 +51,7 @@ namespace DirectoryHelper.Tests
         Assert.True(manager.importUser(user, out message), message);
 
       CheckExistingUsers dialog = new CheckExistingUsers(manager, "Old");
-      Assert.Equal(new[] { "Old1", "Old2" }, ((ListBox)dialog.Controls.Find("listBoxUsers", true)[0]).Items.Cast<string>());
+      Assert.Equal(new[] { "Old1", "Old2" }, TestData.Find<ListBox>(dialog, "listBoxUsers").Items.Cast<string>());
       manager.RemoveAllExistingUsers();
 
       UserImportManager reopened = new UserImportManager(UserImportManager.CreateLibManager());

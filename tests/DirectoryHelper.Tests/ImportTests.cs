@@ -13,20 +13,13 @@ namespace DirectoryHelper.Tests
   {
     static T Control<T>(WizzardForm wizzard, string name) where T : Control
     {
-      return (T)wizzard.CurrentSheet.Form.Controls.Find(name, true)[0];
+      return TestData.Find<T>(wizzard.CurrentSheet.Form, name);
     }
 
     /// <summary>Test users, default values and the users sheet, as a user goes through the wizard.</summary>
     static WizzardForm ListTestUsers(UserImportManager manager)
     {
-      WizzardForm wizzard = new WizzardForm(manager);
-      wizzard.Show();
-      Control<RadioButton>(wizzard, "radioButtonTest").Checked = true;
-      wizzard.Next();
-      Control<TextBox>(wizzard, "textBoxNamePrefix").Text = "Imp";
-      Control<TextBox>(wizzard, "textBoxNamePostfix").Text = "1";
-      Control<TextBox>(wizzard, "textBoxNumberUsers").Text = "3";
-      wizzard.Next();
+      WizzardForm wizzard = TestData.EnterTestUsers(manager, "Imp", "1", "3");
       Assert.IsType<DefaultValuesForm>(wizzard.CurrentSheet);
       Control<CheckedListBox>(wizzard, "checkedListBoxGroups").SetItemChecked(1, true);
       Control<ComboBox>(wizzard, "comboBoxTemplateUser").SelectedIndex = 2;

@@ -25,10 +25,10 @@ namespace DirectoryHelper.Tests
       WizzardForm wizzard = new WizzardForm(TestData.NewManager());
       Assert.IsType<SourceForm>(wizzard.CurrentSheet);
 
-      ((RadioButton)wizzard.CurrentSheet.Form.Controls.Find("radioButtonTest", true)[0]).Checked = true;
+      TestData.Find<RadioButton>(wizzard.CurrentSheet.Form, "radioButtonTest").Checked = true;
       wizzard.Next();
       Assert.IsType<TestUserForm>(wizzard.CurrentSheet);
-      Assert.Equal("1000", wizzard.CurrentSheet.Form.Controls.Find("textBoxFirstNumber", true)[0].Text);
+      Assert.Equal("1000", TestData.Find<TextBox>(wizzard.CurrentSheet.Form, "textBoxFirstNumber").Text);
 
       wizzard.Previous();
       Assert.IsType<SourceForm>(wizzard.CurrentSheet);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using DirectoryHelper.ImportManager;
+using DirectoryHelper.Wizzard;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +31,26 @@ namespace DirectoryHelper.Tests
       manager.emailNotification = false;
       manager.clearNewUsers();
       return manager;
+    }
+  
+    /// <summary>A form's control by its name.</summary>
+    public static T Find<T>(Control parent, string name) where T : Control
+    {
+      return (T)parent.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>The wizard after the test user sheet's Next with the given names and count.</summary>
+    public static WizzardForm EnterTestUsers(UserImportManager manager, string prefix, string postfix, string count)
+    {
+      WizzardForm wizzard = new WizzardForm(manager);
+      wizzard.Show();
+      Find<RadioButton>(wizzard.CurrentSheet.Form, "radioButtonTest").Checked = true;
+      wizzard.Next();
+      Find<TextBox>(wizzard.CurrentSheet.Form, "textBoxNamePrefix").Text = prefix;
+      Find<TextBox>(wizzard.CurrentSheet.Form, "textBoxNamePostfix").Text = postfix;
+      Find<TextBox>(wizzard.CurrentSheet.Form, "textBoxNumberUsers").Text = count;
+      wizzard.Next();
+      return wizzard;
     }
   }
 }
