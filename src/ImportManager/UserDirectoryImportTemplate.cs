@@ -83,7 +83,8 @@ namespace DirectoryHelper.ImportManager
 
         /// <summary>
         /// The Active Directory filter on objectCategory runs first. The person-class filter runs
-        /// only when that search returns no entry at all or throws before the first one. A report
+        /// only when that search returns no entry at all or throws before the first one; an error
+        /// after the first entry leaves this method, as does one of the fallback. A report
         /// of 0 with the total sets the bar maximum, and each -1 with 1 steps it by one user.
         /// </summary>
         public void AddDirectoryUsers(UserImportManager importManager, BackgroundWorker worker)
@@ -107,20 +108,22 @@ namespace DirectoryHelper.ImportManager
 	              dirSearch.PageSize = 5000;
 
 	              // Get list of users
-	              SearchResultCollection src = dirSearch.FindAll();
+	              using (SearchResultCollection src = dirSearch.FindAll())
+	              {
 	              worker.ReportProgress(0, src.Count);
 
 
 	              // load each user
-	              foreach (SearchResult result in dirSearch.FindAll())
+	              foreach (SearchResult result in src)
 	              {
-		              // Once the first entry has arrived, a later error is only traced and the
+		              // Once the first entry has arrived, a later error is passed on and the
 		              // fallback search is skipped.
 		              bSuccess = true;
 
 		              DirectoryEntry dirUserEntry = result.GetDirectoryEntry();
 		              addDirectoryUser(importManager, dirUserEntry, src.Count);
 		              worker.ReportProgress(-1, 1);
+	              }
 	              }
               }
               catch (Exception exp)
@@ -129,6 +132,13 @@ namespace DirectoryHelper.ImportManager
 	              ClassTrace.TraceWarning("AddDirectoryUsers",
 	                          "LDAP search failed: '{0}' with error: '{1}'",
 	                          dirSearch.Filter, exp.Message);
+	            if (bSuccess)
+	              throw;
+              }
+              finally
+              {
+	            if (dirSearch != null)
+	              dirSearch.Dispose();
               }
 
               // Also reached when the first search succeeded but matched nobody. This branch has
@@ -145,16 +155,19 @@ namespace DirectoryHelper.ImportManager
 						  dirSearch.SearchScope = SearchScope.Subtree;
 
 						  // Get list of users
-						  SearchResultCollection src = dirSearch.FindAll();
+						  using (dirSearch)
+						  using (SearchResultCollection src = dirSearch.FindAll())
+						  {
 						  worker.ReportProgress(0, src.Count);
 
 
 						  // load each user
-						  foreach (SearchResult result in dirSearch.FindAll())
+						  foreach (SearchResult result in src)
 						  {
 							  DirectoryEntry dirUserEntry = result.GetDirectoryEntry();
 							  addDirectoryUser(importManager, dirUserEntry, src.Count);
 							  worker.ReportProgress(-1, 1);
+						  }
 						  }
 					  }
 

@@ -468,8 +468,11 @@ namespace DirectoryHelper.ImportManager
         }
         catch (Exception e)
         {
-          UserNumbers nwUN = new UserNumbers(this, publicNumberEnum, locationEnum.GetObjectByPrimaryKey(userDefaultValues.DefaultLocationID), userEntry.Name, "", userDefaultValues);
-          userNumbersTable.Add(userEntry.Name, nwUN);
+          // The user is listed without numbers; the failed location lookup is not repeated, and
+          // numbers already kept under the name stay.
+          UserNumbers nwUN = new UserNumbers(this, publicNumberEnum, null, userEntry.Name, "", new UserDefaultValues());
+          if (!userNumbersTable.ContainsKey(userEntry.Name))
+            userNumbersTable.Add(userEntry.Name, nwUN);
           ClassTrace.TraceWarning(String.Format("User {0} caused error {1}.", userName, e));
         }
 
@@ -528,8 +531,16 @@ namespace DirectoryHelper.ImportManager
         if (emailNotification)
         {
 
+          // The user is imported by now: a message that cannot be sent is told in message only.
+          try
+          {
             DirectoryHelper.Properties.Settings s = new DirectoryHelper.Properties.Settings();
             EMailConfig.SendMessage(userEntry.EMailAddr, s.Subject, getUserWelcomeMessage(userEntry, uN.InternalNumber, uN.PublicNumber));
+          }
+          catch (Exception e)
+          {
+            message = e.Message;
+          }
 
         };
 
@@ -569,6 +580,7 @@ namespace DirectoryHelper.ImportManager
       RichTextBoxPrintCtrl test = new RichTextBoxPrintCtrl();
       test.Rtf = s.EMailTemplate;
       string body = test.Text;
+      test.Dispose();
 
       body = body.Replace("<UserName>", userEntry.Name);
       body = body.Replace("<LanPhonePin>", userEntry.LanPhonePin);

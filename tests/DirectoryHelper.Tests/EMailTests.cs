@@ -44,6 +44,19 @@ namespace DirectoryHelper.Tests
     }
 
     [Fact]
+    public void AWelcomeMessageThatCannotBeSentKeepsTheImportedUser()
+    {
+      UserImportManager manager = TestData.ReadyManager();
+      manager.emailNotification = true;
+      manager.addUser("BadMail", "+41 44 555 12 34", null, "not an address", "", false, 1);
+
+      string message;
+      Assert.True(manager.importUser(manager.NewUserList[0], out message));
+      Assert.Single(manager.SuccessfullyImportedUserEntries);
+      Assert.Single(new UserImportManager(UserImportManager.CreateLibManager()).GetExisitingUsersWithPrefix("BadMail"));
+    }
+
+    [Fact]
     public void WithoutAMailServerTheWelcomeMessageIsOffAndDisabled()
     {
       TestData.NewManager();

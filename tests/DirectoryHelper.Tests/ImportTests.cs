@@ -83,5 +83,15 @@ namespace DirectoryHelper.Tests
       manager.addUser("New", "+41 44 555 12 34", null, "", "", false, 1);
       Assert.Equal("New", manager.NewUserList.Single().Name);
     }
+
+    [Fact]
+    public void AUserOfAnUnknownDefaultLocationIsListedWithoutNumbers()
+    {
+      UserImportManager manager = TestData.ReadyManager();
+      manager.UserDefaultValues.DefaultLocationID = 99;
+      manager.addUser("Lost", "+41 44 555 12 34", null, "", "", false, 1);
+      Assert.Equal("Lost", manager.NewUserList.Single().Name);
+      Assert.Equal("", manager.getUserNumbers("Lost").PublicNumber + manager.getUserNumbers("Lost").InternalNumber);
+    }
   }
 }
