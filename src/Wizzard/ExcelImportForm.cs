@@ -97,8 +97,9 @@ namespace DirectoryHelper.Wizzard
             ExcelColumn colComment = ((ExcelColumn)this.m_MoreOptionalFieldsForm.comboBoxCommentColumnList.SelectedItem);
 
             // -1 means "no column"; ReadExcelFile then stores an empty string for the comment.
+            // A sheet of three columns has no comment column chosen, even while it is switched on.
             int iCommentIdx = -1;
-            if (this.m_MoreOptionalFieldsForm.comboBoxCommentColumnList.Enabled)
+            if (this.m_MoreOptionalFieldsForm.comboBoxCommentColumnList.Enabled && colComment != null)
             {
                 iCommentIdx = colComment.ColIdx;
             }
@@ -148,13 +149,20 @@ namespace DirectoryHelper.Wizzard
 
                         if (excelSheets.Length > 0)
                         {
+                            // The old workbook is let go first, so that the handler raised by
+                            // the changes below queries none.
+                            this.m_ExcelConnection = null;
                             this.comboBoxSelectedSheet.Items.Clear();
 
                             foreach (string sheet in excelSheets)
                             {
-                                // Jet reports sheet names with a trailing "$". The last character
-                                // is cut off here, and the queries add "$" back.
-                                this.comboBoxSelectedSheet.Items.Add(sheet.Substring(0, sheet.Length - 1));
+                                // Jet reports sheet names with a trailing "$", quoted in "'" when
+                                // the name holds a space or another special character. Quotes and
+                                // "$" are cut off here, and the queries add "$" back; a named
+                                // range, which has no trailing "$", is no sheet and is left out.
+                                string name = sheet.Trim('\'');
+                                if (name.EndsWith("$"))
+                                    this.comboBoxSelectedSheet.Items.Add(name.Substring(0, name.Length - 1));
                             }
 
                             this.comboBoxSelectedSheet.Enabled = true;
@@ -176,8 +184,8 @@ namespace DirectoryHelper.Wizzard
                     }
 
                     // The SelectedIndex assignment above already raised this handler, but before
-                    // m_ExcelConnection pointed at the new file. This call loads the columns from
-                    // the new connection.
+                    // m_ExcelConnection pointed at the new file, so it loaded nothing. This call
+                    // loads the columns from the new connection.
                     comboBoxSelectedSheet_SelectedIndexChanged(this.comboBoxSelectedSheet, null); //Get the columns of the first sheet
                 }
                 catch (Exception x)
@@ -331,7 +339,8 @@ namespace DirectoryHelper.Wizzard
             }
             catch (Exception)
             {
-                return null;
+                // The caller shows the cause.
+                throw;
             }
             finally
             {

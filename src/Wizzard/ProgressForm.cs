@@ -83,8 +83,13 @@ namespace DirectoryHelper.Wizzard
 			#region backgroundWorker	
 			private void backgroundWorkerTestUserGeneration_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e)
 			{
-				// Closes after success and after failure alike; an exception from the work is not
-				// shown here.
+				// An exception from the work is shown, and the dialog result Abort tells the caller
+				// that the users were not all read.
+				if (e.Error != null)
+				{
+					MessageBox.Show (this, e.Error.Message, Properties.Resources.Error);
+					this.DialogResult = DialogResult.Abort;
+				}
 				this.Close ();
 			}
 			#endregion

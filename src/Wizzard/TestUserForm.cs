@@ -214,8 +214,8 @@ namespace DirectoryHelper.Wizzard
 
     private void buttonExistingUsers_Click(object sender, EventArgs e)
     {
-        CheckExistingUsers dlg = new CheckExistingUsers(userImportManager, textBoxNamePrefix.Text);
-        dlg.ShowDialog(this);
+        using (CheckExistingUsers dlg = new CheckExistingUsers(userImportManager, textBoxNamePrefix.Text))
+          dlg.ShowDialog(this);
     }
 }
 }

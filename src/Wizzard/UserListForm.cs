@@ -50,7 +50,8 @@ namespace DirectoryHelper.Wizzard
         action = ProgressForm.Actions.UserDirectoryImport;
       else if (userImportManager.ImportSource == UserImportManager.ImportSources.Excel)
         action = ProgressForm.Actions.UserExcelImport;
-      new ProgressForm(userImportManager, action).ShowDialog(this);
+      using (ProgressForm progressForm = new ProgressForm(userImportManager, action))
+        wizzard.nextEnabled = progressForm.ShowDialog(this) != DialogResult.Abort;
 
       FormHelper.setValueList(userImportManager.Locations, dataGridViewUsers, "ColumnLocation", false);
       FormHelper.setValueList(userImportManager.Profiles, dataGridViewUsers, "ColumnProfile", false);

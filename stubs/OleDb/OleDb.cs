@@ -1,7 +1,9 @@
 // Stand-in for System.Data.OleDb's Excel (Jet) provider, which Mono lacks: hands on to
-// ExcelDataReader. Only what ExcelImportForm calls; sheets are named "Name$" and read with the
-// first row as header (HDR=Yes), an empty header cell naming its column F1, F2, ...
+// ExcelDataReader. Only what ExcelImportForm calls; sheets are named "Name$" (quoted as 'Name$'
+// when the name holds other characters than letters, digits and _) and read with the first row as
+// header (HDR=Yes), an empty header cell naming its column F1, F2, ...
 using System.IO;
+using System.Linq;
 using ExcelDataReader;
 
 namespace System.Data.OleDb
@@ -33,14 +35,14 @@ namespace System.Data.OleDb
       Reader.Dispose();
     }
 
-    /// <summary>The sheets in workbook order, each as "Name$" in TABLE_NAME.</summary>
+    /// <summary>The sheets in workbook order, each as "Name$" or "'Name$'" in TABLE_NAME.</summary>
     public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
     {
       DataTable table = new DataTable();
       table.Columns.Add("TABLE_NAME");
       Reader.Reset();
       do
-        table.Rows.Add(Reader.Name + "$");
+        table.Rows.Add(Reader.Name.All(c => char.IsLetterOrDigit(c) || c == '_') ? Reader.Name + "$" : "'" + Reader.Name + "$'");
       while (Reader.NextResult());
       return table;
     }

@@ -94,7 +94,7 @@ namespace DirectoryHelper.Tests
     }
 
     [Fact]
-    public void AWrongPasswordOrAnUnreachableServerGivesAnEmptyList()
+    public void AWrongPasswordOrAnUnreachableServerIsReportedAndNothingIsImported()
     {
       UserImportManager manager = NewManager();
       DirectoryImportForm sheet = Sheet(manager, Path, 0, false);
@@ -103,10 +103,14 @@ namespace DirectoryHelper.Tests
       TestData.Find<TextBox>(sheet, "textBoxPassword").Text = "wrong";
       int offset;
       sheet.onNext(out offset);
-      Assert.Empty(Read(manager));
+      string[] read = null;
+      Assert.Equal(new[] { "Error" }, TestData.Answer(() => read = Read(manager)));
+      Assert.Empty(read);
 
       Sheet(manager, "LDAP://127.0.0.1:1/dc=example,dc=com", 0, false).onNext(out offset);
-      Assert.Empty(Read(manager));
+      WizzardForm wizzard = new WizzardForm(manager);
+      Assert.Equal(new[] { "Error" }, TestData.Answer(new UserListForm(wizzard, manager).onShow));
+      Assert.False(wizzard.nextEnabled);
     }
   }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -66,9 +67,35 @@ namespace DirectoryHelper.Tests
       ExcelImportForm form = OpenWorkbook(manager);
 
       ComboBox sheets = TestData.Find<ComboBox>(form, "comboBoxSelectedSheet");
-      Assert.Equal("Error", Answer(() => sheets.SelectedItem = "Short"));
+      Assert.Equal(new[] { "Error" }, TestData.Answer(() => sheets.SelectedItem = "Short"));
       Assert.False(TestData.Find<ComboBox>(form, "comboBoxUserNameColumnList").Enabled);
       Assert.False(ReadUsers(form, manager));
+    }
+
+    [Fact]
+    public void ASecondWorkbookIsReadFromItsOwnSheetWhoseNameHasASpace()
+    {
+      UserImportManager manager = TestData.ReadyManager();
+      ExcelImportForm form = OpenWorkbook(manager);
+
+      Assert.Single(Open(form, "Staff.xls"));
+      Assert.Equal("Staff list", TestData.Find<ComboBox>(form, "comboBoxSelectedSheet").SelectedItem);
+      Assert.True(ReadUsers(form, manager));
+      Assert.Equal(new[] { "Eva Frei", "Max Muster" }, manager.NewUserList.Select(u => u.Name));
+    }
+
+    [Fact]
+    public void AThreeColumnSheetIsReadWithoutACommentWhileTheCommentIsSwitchedOn()
+    {
+      UserImportManager manager = TestData.ReadyManager();
+      ExcelImportForm form = OpenWorkbook(manager);
+      Form moreColumns = (Form)typeof(ExcelImportForm).GetField("m_MoreOptionalFieldsForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      TestData.Find<CheckBox>(moreColumns, "checkBoxComment").Checked = true;
+      Open(form, "Staff.xls");
+
+      TestData.Find<ComboBox>(form, "comboBoxSelectedSheet").SelectedItem = "Desk";
+      Assert.True(ReadUsers(form, manager));
+      Assert.Equal("", manager.NewUserList.Single().Comment);
     }
 
     /// <summary>The Excel sheet of a wizard with the test workbook chosen in its file dialog.</summary>
@@ -79,10 +106,16 @@ namespace DirectoryHelper.Tests
       TestData.Find<RadioButton>(wizzard.CurrentSheet.Form, "radioButtonExcel").Checked = true;
       wizzard.Next();
       ExcelImportForm form = (ExcelImportForm)wizzard.CurrentSheet;
-      OpenFileDialog dialog = (OpenFileDialog)typeof(ExcelImportForm).GetField("openFileDialogExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-      dialog.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Users.xls");
-      Answer(TestData.Find<Button>(form, "buttonSelectExcelFile").PerformClick);
+      Open(form, "Users.xls");
       return form;
+    }
+
+    /// <summary>Chooses the workbook in the sheet's file dialog; gives the titles of the dialogs shown.</summary>
+    static List<string> Open(ExcelImportForm form, string workbook)
+    {
+      OpenFileDialog dialog = (OpenFileDialog)typeof(ExcelImportForm).GetField("openFileDialogExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      dialog.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, workbook);
+      return TestData.Answer(TestData.Find<Button>(form, "buttonSelectExcelFile").PerformClick);
     }
 
     /// <summary>Next on the sheet, then reading the users as the users sheet does.</summary>
@@ -95,23 +128,6 @@ namespace DirectoryHelper.Tests
       manager.clearNewUsers();
       new ProgressForm(manager, ProgressForm.Actions.UserExcelImport).ShowDialog();
       return true;
-    }
-
-    /// <summary>Runs open while a timer answers the modal dialog it shows with OK; gives the dialog's title.</summary>
-    static string Answer(Action open)
-    {
-      string title = null;
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += delegate
-      {
-        timer.Stop();
-        Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-        title = dialog.Text;
-        ((Button)dialog.AcceptButton).PerformClick();
-      };
-      timer.Start();
-      open();
-      return title;
     }
   }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using DirectoryHelper.ImportManager;
@@ -37,6 +38,25 @@ namespace DirectoryHelper.Tests
     public static T Find<T>(Control parent, string name) where T : Control
     {
       return (T)parent.Controls.Find(name, true)[0];
+    }
+
+    /// <summary>Runs open while a timer answers each modal dialog it shows with OK; gives their titles.</summary>
+    public static List<string> Answer(Action open)
+    {
+      List<string> titles = new List<string>();
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += delegate
+      {
+        Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+        if (!dialog.Modal)
+          return;
+        titles.Add(dialog.Text);
+        ((Button)dialog.AcceptButton).PerformClick();
+      };
+      timer.Start();
+      open();
+      timer.Stop();
+      return titles;
     }
 
     /// <summary>The wizard after the test user sheet's Next with the given names and count.</summary>
