@@ -190,7 +190,7 @@ namespace DirectoryHelper.Wizzard
       // 
       resources.ApplyResources(this.textBoxNTPrefix, "textBoxNTPrefix");
       this.textBoxNTPrefix.Name = "textBoxNTPrefix";
-      this.textBoxNTPrefix.TextChanged += new System.EventHandler(this.textBox6_TextChanged);
+      this.textBoxNTPrefix.TextChanged += new System.EventHandler(this.textBoxNTPrefix_TextChanged);
       // 
       // textBoxNTDomain
       // 

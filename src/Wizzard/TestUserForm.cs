@@ -132,7 +132,7 @@ namespace DirectoryHelper.Wizzard
       }
     }
 
-    private void textBox6_TextChanged(object sender, EventArgs e)
+    private void textBoxNTPrefix_TextChanged(object sender, EventArgs e)
     {
 
     }
