@@ -19,7 +19,7 @@ namespace DirectoryHelper.Wizzard
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProgressForm));
       this.progressBar = new System.Windows.Forms.ProgressBar();
-      this.backgroundWorkerTestUserGeneration = new System.ComponentModel.BackgroundWorker();
+      this.backgroundWorker = new System.ComponentModel.BackgroundWorker();
       this.groupBox1 = new System.Windows.Forms.GroupBox();
       this.groupBox1.SuspendLayout();
       this.SuspendLayout();
@@ -29,13 +29,13 @@ namespace DirectoryHelper.Wizzard
       resources.ApplyResources(this.progressBar, "progressBar");
       this.progressBar.Name = "progressBar";
       // 
-      // backgroundWorkerTestUserGeneration
+      // backgroundWorker
       // 
-      this.backgroundWorkerTestUserGeneration.WorkerReportsProgress = true;
-      this.backgroundWorkerTestUserGeneration.WorkerSupportsCancellation = true;
-      this.backgroundWorkerTestUserGeneration.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerTestUserGeneration_DoWork);
-      this.backgroundWorkerTestUserGeneration.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerTestUserGeneration_RunWorkerCompleted);
-      this.backgroundWorkerTestUserGeneration.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerTestUserGeneration_ProgressChanged);
+      this.backgroundWorker.WorkerReportsProgress = true;
+      this.backgroundWorker.WorkerSupportsCancellation = true;
+      this.backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork);
+      this.backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
+      this.backgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker_ProgressChanged);
       // 
       // groupBox1
       // 
@@ -65,7 +65,7 @@ namespace DirectoryHelper.Wizzard
     #endregion
 
     private System.Windows.Forms.ProgressBar progressBar;
-    private System.ComponentModel.BackgroundWorker backgroundWorkerTestUserGeneration;
+    private System.ComponentModel.BackgroundWorker backgroundWorker;
     private System.Windows.Forms.GroupBox groupBox1;
   }
 }

@@ -44,15 +44,15 @@ namespace DirectoryHelper.Wizzard
 						// Only test generation knows its total in advance. The other actions set
 						// the maximum through a progress report of 0.
 						this.progressBar.Maximum = m_ImportManager.UserGenerationTemplate.NumberNewUsers;
-						backgroundWorkerTestUserGeneration.RunWorkerAsync ();
+						backgroundWorker.RunWorkerAsync ();
 						break;
 					case Actions.UserDirectoryImport:
 						Text = Properties.Resources.Progress_ReadingDirectory;
-						backgroundWorkerTestUserGeneration.RunWorkerAsync ();
+						backgroundWorker.RunWorkerAsync ();
 						break;
 					case Actions.UserExcelImport:
 						Text = Properties.Resources.Progress_ReadingExcel;
-						backgroundWorkerTestUserGeneration.RunWorkerAsync ();
+						backgroundWorker.RunWorkerAsync ();
 						break;
 				}
 			}
@@ -60,7 +60,7 @@ namespace DirectoryHelper.Wizzard
 			private delegate void IncreaseCallback (int text);
 
       #region backgroundWorker
-			private void backgroundWorkerTestUserGeneration_DoWork (object sender, DoWorkEventArgs e)
+			private void backgroundWorker_DoWork (object sender, DoWorkEventArgs e)
 			{
 				BackgroundWorker bw = (BackgroundWorker)sender;
 				switch (m_Action)
@@ -81,7 +81,7 @@ namespace DirectoryHelper.Wizzard
 			}
 			#endregion 
 			#region backgroundWorker	
-			private void backgroundWorkerTestUserGeneration_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e)
+			private void backgroundWorker_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e)
 			{
 				// An exception from the work is shown, and the dialog result Abort tells the caller
 				// that the users were not all read.
@@ -100,7 +100,7 @@ namespace DirectoryHelper.Wizzard
 			/// Example: ReportProgress(0, 250) followed by 250 calls to ReportProgress(-1, 1) fills
 			/// the bar exactly. One step more exceeds Maximum, and ProgressBar throws.
 			/// </summary>
-			private void backgroundWorkerTestUserGeneration_ProgressChanged (object sender, ProgressChangedEventArgs e)
+			private void backgroundWorker_ProgressChanged (object sender, ProgressChangedEventArgs e)
 			{
 				if (e.ProgressPercentage == 100)		// Set max value with percent == 100, because we use this value to set the end of the progress bar
 				{
