@@ -37,7 +37,7 @@ namespace DirectoryHelper.Wizzard
             this.comboBoxSelectedSheet = new System.Windows.Forms.ComboBox();
             this.buttonSelectExcelFile = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBoxExcelFile = new System.Windows.Forms.TextBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.checkBoxNTAccount = new System.Windows.Forms.CheckBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -88,7 +88,7 @@ namespace DirectoryHelper.Wizzard
             this.panel1.Controls.Add(this.comboBoxSelectedSheet);
             this.panel1.Controls.Add(this.buttonSelectExcelFile);
             this.panel1.Controls.Add(this.label1);
-            this.panel1.Controls.Add(this.textBox1);
+            this.panel1.Controls.Add(this.textBoxExcelFile);
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
             // 
@@ -117,10 +117,10 @@ namespace DirectoryHelper.Wizzard
             resources.ApplyResources(this.label1, "label1");
             this.label1.Name = "label1";
             // 
-            // textBox1
+            // textBoxExcelFile
             // 
-            resources.ApplyResources(this.textBox1, "textBox1");
-            this.textBox1.Name = "textBox1";
+            resources.ApplyResources(this.textBoxExcelFile, "textBoxExcelFile");
+            this.textBoxExcelFile.Name = "textBoxExcelFile";
             // 
             // panel2
             // 
@@ -280,7 +280,7 @@ namespace DirectoryHelper.Wizzard
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button buttonSelectExcelFile;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBoxExcelFile;
         private System.Windows.Forms.OpenFileDialog openFileDialogExcelFile;
         private System.Windows.Forms.ComboBox comboBoxSelectedSheet;
         private System.Windows.Forms.Label label2;

@@ -137,8 +137,8 @@ namespace DirectoryHelper.Wizzard
 
             if (dlgRes == DialogResult.OK)
             {
-                this.textBox1.Text = openFileDialogExcelFile.FileName;
-                OleDbConnection objConn = getConnection(this.textBox1.Text);
+                this.textBoxExcelFile.Text = openFileDialogExcelFile.FileName;
+                OleDbConnection objConn = getConnection(this.textBoxExcelFile.Text);
                 try
                 {
                     objConn.Open();
@@ -337,11 +337,6 @@ namespace DirectoryHelper.Wizzard
 
                 return excelSheets;
             }
-            catch (Exception)
-            {
-                // The caller shows the cause.
-                throw;
-            }
             finally
             {
                 // Clean up.
@@ -459,7 +454,7 @@ namespace DirectoryHelper.Wizzard
         /// Adds one user per data row of the sheet to the template created in onShow. The index
         /// parameters are field ordinals, and -1 skips the NT account or comment column.
         /// </summary>
-        private bool ReadExcelFile(string SheetName, int NameColIdx, int NumberColIdx, int EMailColdIdx, int NTAccountColIdx, int CommentColIdx)
+        private bool ReadExcelFile(string SheetName, int NameColIdx, int NumberColIdx, int EMailColIdx, int NTAccountColIdx, int CommentColIdx)
         {
             if (this.m_ExcelConnection == null)
             {
@@ -494,7 +489,7 @@ namespace DirectoryHelper.Wizzard
                         }
                         userImportManager.UserExcelImportTemplate.AddUser(objReader.GetValue(NameColIdx).ToString(),
                                                                          objReader.GetValue(NumberColIdx).ToString(),
-                                                                         objReader.GetValue(EMailColdIdx).ToString(),
+                                                                         objReader.GetValue(EMailColIdx).ToString(),
                                                                          sNTAccount,
                                                                          sComment);
                     }
