@@ -40,8 +40,8 @@ namespace DirectoryHelper.ImportManager
     protected PublicNumberEnum publicNumberEnum;
     protected LocationEnum locationEnum;
     protected List<PortNumberRangeEntry> numberRanges;
-    protected List<UserEntry> successfullImported;
-    protected List<UserEntry> lastSuccessfillyImported;
+    protected List<UserEntry> successfullyImported;
+    protected List<UserEntry> lastSuccessfullyImported;
     protected GroupEnum everyoneGroupEnum;
     protected bool importOnlyUsersWithPhoneNumber;
     protected UserDefaultValues userDefaultValues;
@@ -133,7 +133,7 @@ namespace DirectoryHelper.ImportManager
 
     public List<UserEntry> SuccessfullyImportedUserEntries
     {
-      get { return successfullImported; }
+      get { return successfullyImported; }
     }
 
     public ValueList Profiles
@@ -197,8 +197,8 @@ namespace DirectoryHelper.ImportManager
       locationEnum.ExecuteAllFilter(new OrderByList());
       everyoneGroupEnum = libManager.GetGroupEnum();
       everyoneGroupEnum.ExceuteEveryoneGroupFilter(true, new OrderByList());
-      successfullImported = new List<UserEntry>();
-      lastSuccessfillyImported = new List<UserEntry>();
+      successfullyImported = new List<UserEntry>();
+      lastSuccessfullyImported = new List<UserEntry>();
       protocol = "";
       allowLanPhone = true;
       generatePIN = true;
@@ -316,18 +316,17 @@ namespace DirectoryHelper.ImportManager
       int LanPhonePinMax = 9999;
       String pinFormat = "d4";
 
-      String userName = name;
       number = NumberHelper.removeNonValidChars(number);
 
       UserCount += existingUsersEnum.PrimaryCollection.Count;
-      if (!existingUsersEnum.PrimaryCollection.ContainsEntryInLocalCollectionByName(userName) && !userEnum.PrimaryCollection.ContainsEntryInLocalCollectionByName(userName))
+      if (!existingUsersEnum.PrimaryCollection.ContainsEntryInLocalCollectionByName(name) && !userEnum.PrimaryCollection.ContainsEntryInLocalCollectionByName(name))
       {
-        userEntry.H323Alias = userName;
-        userEntry.Name = userName;
+        userEntry.H323Alias = name;
+        userEntry.Name = name;
         userEntry.AutoLogin = allowLanPhone;
         if (number.Length - 4 > 0)
         {
-          LanPhonePin = number.Substring(number.Length - 4); ;
+          LanPhonePin = number.Substring(number.Length - 4);
         }
         else if (number.Length - 3 > 0)
         {
@@ -344,7 +343,7 @@ namespace DirectoryHelper.ImportManager
           LanPhonePinMax = 99999;
           if (number.Length - 5 > 0)
           {
-            LanPhonePin = number.Substring(number.Length - 5); ;
+            LanPhonePin = number.Substring(number.Length - 5);
           }
           else
           {
@@ -386,8 +385,8 @@ namespace DirectoryHelper.ImportManager
         userEntry.SIPLoginAllowed = true;
         userEntry.SIPAuthMode = SIPAuthMode.USERID;
         userEntry.SIPPasswordDecrypted = NextSipPassword();
-        userEntry.SIPUserID = userName;
-        userEntry.SIPUserName = userName;
+        userEntry.SIPUserID = name;
+        userEntry.SIPUserName = name;
         userEntry.LoginDeviceType = LoginDeviceType.HTTP_PHONECLIENT;
         userEntry.ProfileID = userDefaultValues.ProfileID;
         userEntry.LocationID = userDefaultValues.DefaultLocationID;
@@ -457,8 +456,7 @@ namespace DirectoryHelper.ImportManager
           {
             userEnum.PrimaryCollection.Add(userEntry);
             ClassTrace.TraceInfo(String.Format("User {0} added to user import list.", userEntry.Name));
-            String location_prefix = number;
-            UserNumbers uN = new UserNumbers(this, publicNumberEnum, locationEnum.GetObjectByPrimaryKey(userDefaultValues.DefaultLocationID), userEntry.Name, location_prefix, userDefaultValues);
+            UserNumbers uN = new UserNumbers(this, publicNumberEnum, locationEnum.GetObjectByPrimaryKey(userDefaultValues.DefaultLocationID), userEntry.Name, number, userDefaultValues);
             userNumbersTable.Add(userEntry.Name, uN);
           }
           else
@@ -473,13 +471,13 @@ namespace DirectoryHelper.ImportManager
           UserNumbers nwUN = new UserNumbers(this, publicNumberEnum, null, userEntry.Name, "", new UserDefaultValues());
           if (!userNumbersTable.ContainsKey(userEntry.Name))
             userNumbersTable.Add(userEntry.Name, nwUN);
-          ClassTrace.TraceWarning(String.Format("User {0} caused error {1}.", userName, e));
+          ClassTrace.TraceWarning(String.Format("User {0} caused error {1}.", name, e));
         }
 
       }
       else
       {
-        ClassTrace.TraceWarning(String.Format("User {0} skipped, because user already exists.", userName));
+        ClassTrace.TraceWarning(String.Format("User {0} skipped, because user already exists.", name));
       }
     }
 
@@ -526,8 +524,8 @@ namespace DirectoryHelper.ImportManager
           internalNumberEnum.Update();
         }
         message = "imported succesfully";
-        lastSuccessfillyImported.Add(userEntryOriginal);
-        successfullImported.Add(userImportEnum.PrimaryCollection[0]);
+        lastSuccessfullyImported.Add(userEntryOriginal);
+        successfullyImported.Add(userImportEnum.PrimaryCollection[0]);
         if (emailNotification)
         {
 
@@ -542,7 +540,7 @@ namespace DirectoryHelper.ImportManager
             message = e.Message;
           }
 
-        };
+        }
 
         return true;
       }
@@ -566,21 +564,21 @@ namespace DirectoryHelper.ImportManager
 
     public void clearSuccessfullyImported()
     {
-      foreach (UserEntry userEntry in lastSuccessfillyImported)
+      foreach (UserEntry userEntry in lastSuccessfullyImported)
       {
         userEnum.PrimaryCollection.RemoveFromLocalCollection(userEntry);
       }
-      lastSuccessfillyImported.Clear();
+      lastSuccessfullyImported.Clear();
     }
 
 
     private string getUserWelcomeMessage(UserEntry userEntry, string internalNumber, string publicNumber)
     {
       DirectoryHelper.Properties.Settings s = new DirectoryHelper.Properties.Settings();
-      RichTextBoxPrintCtrl test = new RichTextBoxPrintCtrl();
-      test.Rtf = s.EMailTemplate;
-      string body = test.Text;
-      test.Dispose();
+      RichTextBoxPrintCtrl richTextBox = new RichTextBoxPrintCtrl();
+      richTextBox.Rtf = s.EMailTemplate;
+      string body = richTextBox.Text;
+      richTextBox.Dispose();
 
       body = body.Replace("<UserName>", userEntry.Name);
       body = body.Replace("<LanPhonePin>", userEntry.LanPhonePin);
@@ -639,7 +637,6 @@ namespace DirectoryHelper.ImportManager
           if (lanPinSize < newUserEntry.LanPhonePin.Length) lanPinSize = newUserEntry.LanPhonePin.Length;
           if (internalSize < uN.InternalNumber.Length) internalSize = uN.InternalNumber.Length;
           if (publicSize < uN.PublicNumber.Length) publicSize = uN.PublicNumber.Length;
-          if (publicSize < uN.PublicNumber.Length) publicSize = uN.PublicNumber.Length;
         }
       }
       StringBuilder sB = new StringBuilder("                                                                                                                                                ");
@@ -655,7 +652,7 @@ namespace DirectoryHelper.ImportManager
       if (ImportSource == ImportSources.Test)
         sB.Insert(pos++, "UserID");
       reportBuilder.AppendLine(sB.ToString().Trim());
-      foreach (UserEntry newUserEntry in successfullImported)
+      foreach (UserEntry newUserEntry in successfullyImported)
       {
         pos = 0;
         StringBuilder uB = new StringBuilder("                                                                                                                                                           ");
@@ -717,7 +714,6 @@ namespace DirectoryHelper.ImportManager
 
     public static LibManager CreateLibManager()
     {
-      DirectoryHelper.Properties.Settings Settings = new DirectoryHelper.Properties.Settings();
       LibManager libManager = new LibManager();
       libManager.BaseProtocol = SProxyObject.BaseProtocol.HTTP;
       libManager.AuthenticationMode = SProxyObject.AuthenticationMode.WINDOWS;
